@@ -69,7 +69,7 @@ namespace AxACTIVEGENILib.Tests {
             this.Fire(6, (short)5, (short)6);
             this.Fire(7, (short)-7, (short)8);
             this.Fire(9, (short)9, (short)10);
-            this.Fire(21, (short)32767, (short)-32768);
+            this.Fire(21, short.MaxValue, short.MinValue);
             this.Fire(22, (short)13, (short)14);
             Assert.Equal(new[] { "MouseDownEvent x=1 y=-2", "MouseUpEvent x=3 y=4", "MouseMoveEvent x=5 y=6", "Scroll scrollX=-7 scrollY=8", "MouseDblClick x=9 y=10", "MouseUpRight x=32767 y=-32768", "MouseDownRight x=13 y=14" }, this.fired);
         }
